@@ -8,6 +8,9 @@ namespace Lab12Vectors
 {
     sealed public partial class OneBasedVector: IEnumerable<double>
     {
+        public static int UpperIndex = VectorProgram.nmax;
+        public double[] NullBasedArray;
+
         [System.Runtime.CompilerServices.IndexerName("index")]
         internal double this[int param]
         {

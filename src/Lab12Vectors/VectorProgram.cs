@@ -18,6 +18,9 @@ namespace Lab12Vectors
         public static double SumB;
         public static double SumC;
         public static char arrayname;
+        public static OneBasedVector a;
+        public static OneBasedVector b;
+        public static OneBasedVector c;
         public static PABCSystem.Text TextFile;
         public static bool Initialized;
 
@@ -156,6 +159,13 @@ namespace Lab12Vectors
                     PABCSystem.PABCSystem.CloseFile(TextFile);
                 }
             }
+        }
+
+        public static void Main()
+        {
+            EnsureInitialized();
+            InitializeArrays();
+            ProcessFiles();
         }
 
         public static void EnsureInitialized()

@@ -171,6 +171,13 @@ namespace lab11
             }
         }
 
+        public static void Main()
+        {
+            InitializeRuntime();
+            ResetState();
+            RunLab();
+        }
+
         /// <summary>
         /// Guard makes repeated calls do nothing, so the config keys are added only once.
         /// </summary>

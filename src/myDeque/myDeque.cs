@@ -1,5 +1,23 @@
 namespace myDeque
 {
+    public struct TDeque
+    {
+        public int size;
+        public int count;
+        public int first;
+        public int last;
+        public int[] deque;
+
+        public void init()
+        {
+            size = 0;
+            count = 0;
+            first = 0;
+            last = 0;
+            deque = new int[0];
+        }
+    }
+
     [DequeAttribute()]
     public class myDeque
     {

@@ -1,5 +1,23 @@
 namespace myQueue
 {
+    public struct TQueue
+    {
+        public int size;
+        public int count;
+        public int first;
+        public int last;
+        public int[] queue;
+
+        public void init()
+        {
+            size = 0;
+            count = 0;
+            first = 0;
+            last = 0;
+            queue = new int[0];
+        }
+    }
+
     [QueueAttribute()]
     public class myQueue
     {

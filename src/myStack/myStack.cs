@@ -1,5 +1,17 @@
 namespace myStack
 {
+    public struct TStack
+    {
+        public int n;
+        public int[] stack;
+
+        public void init()
+        {
+            n = 0;
+            stack = new int[0];
+        }
+    }
+
     [StackAttribute()]
     public class myStack
     {

@@ -17,12 +17,22 @@ namespace tests
         }
 
         [Theory]
+        [InlineData("0\n\n", "")]
+        [InlineData("21\n1 2 3 4 5 6 7 8 9 10 11 12 13 14 15 16 17 18 19 20 21\n", "NZID\n")]
+        public void EmptyOrTooLongVectorIsReadAsEmpty(string first, string message)
+        {
+            string dir = Programs.NewFolder("in.txt", "4\n" + first + "2\n2.5 1\n3\n-3 10 0.5\n");
+            string output = Programs.Run(dir, "Lab12Vectors", "", "in.txt", "out.txt");
+            Assert.Equal(message + "\n2.5 1 \n-3 10 0.5 \n-3 10 0.5 \n", output);
+            Assert.Equal("In Array C:7\n-3 10 0.5 \n", File.ReadAllText(Path.Combine(dir, "out.txt")));
+        }
+
+        [Theory]
         [InlineData("in.txt", null, "Недостаточно параметров!\n")]
         [InlineData("missing.txt", "out.txt", "Невозможно открыть файл 'missing.txt' для чтения\n")]
-        [InlineData("long.txt", "out.txt", "NZID\n")]
         public void ErrorsAreReported(string input, string output, string message)
         {
-            string dir = Programs.NewFolder("in.txt", "0\n1\n1\n1\n1\n1\n1\n", "long.txt", "0\n21\n1\n1\n1\n1\n1\n");
+            string dir = Programs.NewFolder("in.txt", "0\n1\n1\n1\n1\n1\n1\n");
             string printed = output == null ? Programs.Run(dir, "Lab12Vectors", "", input) : Programs.Run(dir, "Lab12Vectors", "", input, output);
             Assert.StartsWith(message, printed);
             if (input == "missing.txt")

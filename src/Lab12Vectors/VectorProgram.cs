@@ -28,23 +28,26 @@ namespace Lab12Vectors
         {
             PABCSystem.PABCSystem.Read(f, ref n);
             PABCSystem.PABCSystem.Readln(f);
-            // A length above nmax only prints a message and leaves the vector unread, so the next
-            // ReadVector starts from that vector's element line and the later lengths go out of
-            // step.
+            // A length above nmax prints a message, skips that vector's element line and leaves
+            // the vector empty, so the next ReadVector starts from the next length.
             if (n > nmax)
             {
                 PABCSystem.PABCSystem.Writeln("NZID");
+                PABCSystem.PABCSystem.Readln(f);
+                n = 0;
             }
             else
             {
-                // Elements 1 to n-1 are read in the loop and element n separately before Readln,
-                // so n must be at least 1; with n of 0 or less the final read indexes position -1
-                // and throws.
+                // Elements 1 to n-1 are read in the loop and element n separately before Readln;
+                // with n of 0 or less no element is read and the element line is skipped.
                 for (int i = 1, _to = n - 1; i <= _to; i += 1)
                 {
                     PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[i - 1]);
                 }
-                PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[n - 1]);
+                if (n >= 1)
+                {
+                    PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[n - 1]);
+                }
                 PABCSystem.PABCSystem.Readln(f);
             }
         }

@@ -168,6 +168,7 @@ namespace lab11
             }
             catch (System.FormatException) {
                 PABCSystem.PABCSystem.Writeln(FORMAT_EXCEPTION);
+                PABCSystem.PABCSystem.CloseFile(fin);
             }
         }
 

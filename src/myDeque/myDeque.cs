@@ -28,9 +28,6 @@ namespace myDeque
         public static void init(ref TDeque thisDeque)
         {
             thisDeque.size = 10;
-            int oldLen = 0;
-            if (thisDeque.deque != null)
-                oldLen = thisDeque.deque.Length;
             System.Array.Resize(ref thisDeque.deque, thisDeque.size);
             thisDeque.count = 0;
             thisDeque.first = 0;
@@ -96,9 +93,6 @@ namespace myDeque
             if (thisDeque.count == thisDeque.size)
             {
                 int times = thisDeque.first / 10 + 1;
-                int oldLen = 0;
-                if (thisDeque.deque != null)
-                    oldLen = thisDeque.deque.Length;
                 System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * 10);  //increase the size of deque by times×10 elements
                 if (thisDeque.first != 0)
                 {
@@ -143,9 +137,6 @@ namespace myDeque
             if (thisDeque.count == thisDeque.size)
             {
                 int times = thisDeque.first / 10 + 1;
-                int oldLen = 0;
-                if (thisDeque.deque != null)
-                    oldLen = thisDeque.deque.Length;
                 System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * 10);  //increase the size of deque by times×10 elements
                 for (int i = 0; i <= thisDeque.first - 1; i++)
                 {

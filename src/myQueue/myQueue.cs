@@ -24,9 +24,6 @@ namespace myQueue
         public static void init(ref TQueue thisQueue)
         {
             thisQueue.size = 10;
-            int oldLen = 0;
-            if (thisQueue.queue != null)
-                oldLen = thisQueue.queue.Length;
             System.Array.Resize(ref thisQueue.queue, thisQueue.size);
             thisQueue.count = 0;
             thisQueue.first = 0;
@@ -47,9 +44,6 @@ namespace myQueue
             if (thisQueue.count == thisQueue.size)
             {
                 int times = thisQueue.first / 10 + 1;
-                int oldLen = 0;
-                if (thisQueue.queue != null)
-                    oldLen = thisQueue.queue.Length;
                 System.Array.Resize(ref thisQueue.queue, thisQueue.size + times * 10);  //increase the size of queue by times×10 elements
                 for (int i = 0; i <= thisQueue.first - 1; i++)
                 {

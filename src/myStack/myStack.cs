@@ -21,9 +21,6 @@ namespace myStack
         public static void push(ref TStack thisStack, int info)
         {
             thisStack.n++;
-            int oldLen = 0;
-            if (thisStack.stack != null)
-                oldLen = thisStack.stack.Length;
             System.Array.Resize(ref thisStack.stack, thisStack.n);
             thisStack.stack[thisStack.n - 1] = info;
         }
@@ -31,9 +28,6 @@ namespace myStack
         public static void init(ref TStack thisStack)
         {
             thisStack.n = 0;
-            int oldLen = 0;
-            if (thisStack.stack != null)
-                oldLen = thisStack.stack.Length;
             System.Array.Resize(ref thisStack.stack, 0);
         }
 
@@ -52,9 +46,6 @@ namespace myStack
             {
                 result = thisStack.stack[thisStack.n - 1];
                 thisStack.n--;
-                int oldLen = 0;
-                if (thisStack.stack != null)
-                    oldLen = thisStack.stack.Length;
                 System.Array.Resize(ref thisStack.stack, thisStack.n);
             }
             return result;

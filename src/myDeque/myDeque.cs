@@ -45,10 +45,7 @@ namespace myDeque
         public static int getFromBegin(ref TDeque thisDeque)
         {
             int result = default(int);
-            if (thisDeque.count == 0)
-            {
-            }
-            else
+            if (thisDeque.count != 0)
             {
                 result = thisDeque.deque[thisDeque.first];
                 thisDeque.count--;
@@ -68,10 +65,7 @@ namespace myDeque
         public static int getFromEnd(ref TDeque thisDeque)
         {
             int result = default(int);
-            if (thisDeque.count == 0)
-            {
-            }
-            else
+            if (thisDeque.count != 0)
             {
                 if (thisDeque.last == 0)
                 {

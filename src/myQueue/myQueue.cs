@@ -67,10 +67,7 @@ namespace myQueue
         public static int get(ref TQueue thisQueue)
         {
             int result = default(int);
-            if (thisQueue.count == 0)
-            {
-            }
-            else
+            if (thisQueue.count != 0)
             {
                 result = thisQueue.queue[thisQueue.first];
                 thisQueue.count--;

@@ -1,3 +1,5 @@
+using static myDeque_implementation______.myDeque_implementation______;
+
 namespace myDeque
 {
     public struct TDeque
@@ -79,15 +81,15 @@ namespace myDeque
         }
 
         /// <summary>
-        /// When the buffer is full it grows by (first/10+1)*10 slots. The slots before first are
+        /// When the buffer is full it grows by first/block+1 blocks. The slots before first are
         /// copied past the old size and last moves with them, so the order is kept.
         /// </summary>
         public static void addToBegin(ref TDeque thisDeque, int info)
         {
             if (thisDeque.count == thisDeque.size)
             {
-                int times = thisDeque.first / 10 + 1;
-                System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * 10);  //increase the size of deque by times×10 elements
+                int times = thisDeque.first / block + 1;
+                System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * block);  //increase the size of deque by times blocks
                 if (thisDeque.first != 0)
                 {
                     //Form a gap
@@ -97,7 +99,7 @@ namespace myDeque
                     }
                 }
                 thisDeque.last = thisDeque.last + thisDeque.size;
-                thisDeque.size = thisDeque.size + times * 10;
+                thisDeque.size = thisDeque.size + times * block;
             }
             // With first at 0 there is no free slot in front, so the contents shift right by one
             // to make room.
@@ -130,14 +132,14 @@ namespace myDeque
         {
             if (thisDeque.count == thisDeque.size)
             {
-                int times = thisDeque.first / 10 + 1;
-                System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * 10);  //increase the size of deque by times×10 elements
+                int times = thisDeque.first / block + 1;
+                System.Array.Resize(ref thisDeque.deque, thisDeque.size + times * block);  //increase the size of deque by times blocks
                 for (int i = 0; i <= thisDeque.first - 1; i++)
                 {
                     thisDeque.deque[i + thisDeque.size] = thisDeque.deque[i];
                 }
                 thisDeque.last = thisDeque.last + thisDeque.size;
-                thisDeque.size = thisDeque.size + times * 10;
+                thisDeque.size = thisDeque.size + times * block;
             }
             thisDeque.deque[thisDeque.last] = info;
             thisDeque.last++;

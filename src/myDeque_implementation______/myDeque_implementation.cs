@@ -4,7 +4,7 @@ namespace myDeque_implementation______
     public class myDeque_implementation______
     {
         /// <summary>
-        /// Declared as the growth step; the deque and queue code use the literal 10 instead.
+        /// The deque's growth step; the queue grows by the literal 10.
         /// </summary>
         public const int block = 10; //Block used for smart resize
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PABCSystem;
 using PABCExtensions;
-using Lab12Vectors;
 
 namespace Lab12Vectors
 {
@@ -57,10 +56,10 @@ namespace Lab12Vectors
         
         public OneBasedVector Clone()
         {
-            OneBasedVector __result__ = new OneBasedVector();
+            OneBasedVector result = new OneBasedVector();
             // Copies every slot, so the clone equals the source under op_Equality.
-            System.Array.Copy(this.NullBasedArray, __result__.NullBasedArray, UpperIndex);
-            return __result__;
+            System.Array.Copy(this.NullBasedArray, result.NullBasedArray, UpperIndex);
+            return result;
         }
         
         public static bool op_Equality(OneBasedVector a, OneBasedVector b)

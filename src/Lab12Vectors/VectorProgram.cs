@@ -40,7 +40,7 @@ namespace Lab12Vectors
             {
                 // Elements 1 to n-1 are read in the loop and element n separately before Readln;
                 // with n of 0 or less no element is read and the element line is skipped.
-                for (int i = 1, _to = n - 1; i <= _to; i += 1)
+                for (int i = 1; i <= n - 1; i += 1)
                 {
                     PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[i - 1]);
                 }
@@ -54,7 +54,7 @@ namespace Lab12Vectors
 
         public static void print(OneBasedVector x, int n)
         {
-            for (int i = 1, _to = n; i <= _to; i += 1)
+            for (int i = 1; i <= n; i += 1)
             {
                 PABCSystem.PABCSystem.Write(x[i], ' ');
             }
@@ -64,10 +64,9 @@ namespace Lab12Vectors
         public static double sumgreater(OneBasedVector x, int n, double k)
         {
             // The result is 0 when n is 0 or no element passes the test.
-            double result;
             double s;
             s = 0;
-            for (int i = 1, _to = n; i <= _to; i += 1)
+            for (int i = 1; i <= n; i += 1)
             {
                 // The square of each element is tested against k, but the element itself is added,
                 // so negative elements can lower the sum. With k = 4 and x = {3, -5, 1}, the sum
@@ -77,13 +76,12 @@ namespace Lab12Vectors
                     s += x[i];
                 }
             }
-            result = s;
-            return result;
+            return s;
         }
 
         public static void writevector(OneBasedVector y, int m, ref PABCSystem.Text f)
         {
-            for (int i = 1, _to = m; i <= _to; i += 1)
+            for (int i = 1; i <= m; i += 1)
             {
                 PABCSystem.PABCSystem.Write(f, y[i], ' ');
             }
@@ -175,7 +173,8 @@ namespace Lab12Vectors
         {
             // The flag is set before the runtime modules are initialised, so repeated calls do
             // nothing, even one made while initialisation is still running.
-            if (Initialized == true) return; else Initialized = true;
+            if (Initialized) return;
+            Initialized = true;
             PABCSystem.PABCSystem.IsConsoleApplication = true;
             PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
             PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
@@ -187,15 +186,15 @@ namespace Lab12Vectors
         {
             // Existing vectors are kept, and only null ones are created, so calling this again
             // does not clear data already read.
-            if (object.ReferenceEquals(a, null))
+            if (a is null)
             {
                 a = new OneBasedVector();
             }
-            if (object.ReferenceEquals(b, null))
+            if (b is null)
             {
                 b = new OneBasedVector();
             }
-            if (object.ReferenceEquals(c, null))
+            if (c is null)
             {
                 c = new OneBasedVector();
             }
